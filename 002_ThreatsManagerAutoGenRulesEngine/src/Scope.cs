@@ -1,0 +1,10 @@
+namespace ThreatsManager.AutoGenRules.Engine
+{
+    public enum Scope
+    {
+        Object,
+        Source,
+        Target,
+        AnyTrustBoundary
+    }
+}
