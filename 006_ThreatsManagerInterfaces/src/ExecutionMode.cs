@@ -1,0 +1,7 @@
+namespace ThreatsManager.Interfaces
+{
+    public enum ExecutionMode
+    {
+        Management
+    }
+}

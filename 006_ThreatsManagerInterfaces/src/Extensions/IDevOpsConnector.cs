@@ -1,0 +1,9 @@
+namespace ThreatsManager.Interfaces.Extensions
+{
+    /// <summary>
+    /// Connector to a DevOps system.
+    /// </summary>
+    public interface IDevOpsConnector
+    {
+    }
+}
