@@ -1,11 +1,11 @@
 namespace ThreatsManager.Importers.Excel
 {
+    /// <summary>
+    /// Kinds of value an imported column can carry, including references linking threat types
+    /// to mitigations.
+    /// </summary>
     internal enum FieldType
     {
-        /// <summary>
-        /// Kinds of value an imported column can carry, including references linking threat types
-        /// to mitigations.
-        /// </summary>
         Name,
         Description,
         Severity,
